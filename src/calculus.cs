@@ -176,13 +176,13 @@ public class calculus : UnityEngine.MonoBehaviour
 					}
 					else
 					{
-						if (useGravity3)
+						if (useGravity2)
 						{
 							i = (int) 3;
 						}
 						else
 						{
-							if (useGravity2)
+							if (useGravity3)
 							{
 								i = (int) 2;
 							}

@@ -97,9 +97,13 @@ public class calculusOz : MonoBehaviour
 				}
 				else if (myName == pos3.name)
 				{
-					if (!useGravity4)
+					if (!useGravity5)
 					{
 						num = 3;
+					}
+					else if (!useGravity4)
+					{
+						num = 2;
 					}
 					pos4.rigidbody.useGravity = true;
 					pos5.rigidbody.useGravity = true;
@@ -189,11 +193,11 @@ public class calculusOz : MonoBehaviour
 					{
 						num = 4;
 					}
-					else if (useGravity3)
+					else if (useGravity2)
 					{
 						num = 3;
 					}
-					else if (useGravity2)
+					else if (useGravity3)
 					{
 						num = 2;
 					}
