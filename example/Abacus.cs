@@ -30,10 +30,7 @@ public static class Abacus
 		Rod<calculus>(levelData, "Rod_S", true, "CalculusS");
 		Rod<calculus>(levelData, "Rod_C", true, "CalculusC");
 		Rod<calculus>(levelData, "Rod_2", true, "CalculusW1", "CalculusW2");
-		foreach (GameObject gameObject in GameObject.all.ToArray())
-		{
-			Send(gameObject, "Awake");
-		}
+		SendAll("Awake");
 		return levelData;
 	}
 
@@ -68,10 +65,19 @@ public static class Abacus
 		foreach (string type in new string[] { "LevelData", "languageLatin", "GUI_script", "calculus", "calculusOz" })
 		{
 			Component script = gameObject.GetComponent(type);
-			if (script != null && script.GetType().GetMethod(message) != null)
+			System.Reflection.MethodInfo method = script == null ? null : script.GetType().GetMethod(message);
+			if (method != null)
 			{
-				script.GetType().GetMethod(message).Invoke(script, null);
+				method.Invoke(script, null);
 			}
+		}
+	}
+
+	private static void SendAll(string message)
+	{
+		foreach (GameObject gameObject in GameObject.all.ToArray())
+		{
+			Send(gameObject, message);
 		}
 	}
 
@@ -82,19 +88,13 @@ public static class Abacus
 		{
 			Send(bead, "LateUpdate");
 		}
-		for (bool repaint = !GUI.click.HasValue; ; repaint = true)
+		if (GUI.click.HasValue)
 		{
-			GUI.labels.Clear();
-			foreach (GameObject gameObject in GameObject.all.ToArray())
-			{
-				Send(gameObject, "OnGUI");
-			}
+			SendAll("OnGUI");
 			GUI.click = null;
-			if (repaint)
-			{
-				return;
-			}
 		}
+		GUI.labels.Clear();
+		SendAll("OnGUI");
 	}
 
 	// A typed line: "Rod/Bead" clicks that bead, the text of a label clicks on that label for the next frame.
