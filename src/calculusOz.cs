@@ -43,14 +43,12 @@ public class calculusOz : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		float num = 0f;
 		Vector3 vector = transform.localPosition;
-		float num2 = vector.x = num;
-		Vector3 vector2 = transform.localPosition = vector;
-		float num3 = 0f;
+		vector.x = 0f;
+		transform.localPosition = vector;
 		Vector3 vector3 = transform.localPosition;
-		float num4 = vector3.z = num3;
-		Vector3 vector4 = transform.localPosition = vector3;
+		vector3.z = 0f;
+		transform.localPosition = vector3;
 	}
 
 	public virtual void OnMouseUp()
@@ -167,8 +165,7 @@ public class calculusOz : MonoBehaviour
 						num = 2;
 					}
 					pos1.rigidbody.useGravity = false;
-					object[] args = new object[0];
-					UnityRuntimeServices.Invoke(pos1.GetComponent("calculusOz"), "ResetPosition", args, typeof(MonoBehaviour));
+					UnityRuntimeServices.Invoke(pos1.GetComponent("calculusOz"), "ResetPosition", new object[0], typeof(MonoBehaviour));
 				}
 				else if (myName == pos3.name)
 				{
@@ -181,11 +178,9 @@ public class calculusOz : MonoBehaviour
 						num = 2;
 					}
 					pos1.rigidbody.useGravity = false;
-					object[] args2 = new object[0];
-					UnityRuntimeServices.Invoke(pos1.GetComponent("calculusOz"), "ResetPosition", args2, typeof(MonoBehaviour));
+					UnityRuntimeServices.Invoke(pos1.GetComponent("calculusOz"), "ResetPosition", new object[0], typeof(MonoBehaviour));
 					pos2.rigidbody.useGravity = false;
-					object[] args3 = new object[0];
-					UnityRuntimeServices.Invoke(pos2.GetComponent("calculusOz"), "ResetPosition", args3, typeof(MonoBehaviour));
+					UnityRuntimeServices.Invoke(pos2.GetComponent("calculusOz"), "ResetPosition", new object[0], typeof(MonoBehaviour));
 				}
 				else if (myName == pos4.name)
 				{
@@ -202,14 +197,11 @@ public class calculusOz : MonoBehaviour
 						num = 2;
 					}
 					pos1.rigidbody.useGravity = false;
-					object[] args4 = new object[0];
-					UnityRuntimeServices.Invoke(pos1.GetComponent("calculusOz"), "ResetPosition", args4, typeof(MonoBehaviour));
+					UnityRuntimeServices.Invoke(pos1.GetComponent("calculusOz"), "ResetPosition", new object[0], typeof(MonoBehaviour));
 					pos2.rigidbody.useGravity = false;
-					object[] args5 = new object[0];
-					UnityRuntimeServices.Invoke(pos2.GetComponent("calculusOz"), "ResetPosition", args5, typeof(MonoBehaviour));
+					UnityRuntimeServices.Invoke(pos2.GetComponent("calculusOz"), "ResetPosition", new object[0], typeof(MonoBehaviour));
 					pos3.rigidbody.useGravity = false;
-					object[] args6 = new object[0];
-					UnityRuntimeServices.Invoke(pos3.GetComponent("calculusOz"), "ResetPosition", args6, typeof(MonoBehaviour));
+					UnityRuntimeServices.Invoke(pos3.GetComponent("calculusOz"), "ResetPosition", new object[0], typeof(MonoBehaviour));
 				}
 				else if (myName == pos5.name)
 				{
@@ -230,17 +222,13 @@ public class calculusOz : MonoBehaviour
 						num = 2;
 					}
 					pos1.rigidbody.useGravity = false;
-					object[] args7 = new object[0];
-					UnityRuntimeServices.Invoke(pos1.GetComponent("calculusOz"), "ResetPosition", args7, typeof(MonoBehaviour));
+					UnityRuntimeServices.Invoke(pos1.GetComponent("calculusOz"), "ResetPosition", new object[0], typeof(MonoBehaviour));
 					pos2.rigidbody.useGravity = false;
-					object[] args8 = new object[0];
-					UnityRuntimeServices.Invoke(pos2.GetComponent("calculusOz"), "ResetPosition", args8, typeof(MonoBehaviour));
+					UnityRuntimeServices.Invoke(pos2.GetComponent("calculusOz"), "ResetPosition", new object[0], typeof(MonoBehaviour));
 					pos3.rigidbody.useGravity = false;
-					object[] args9 = new object[0];
-					UnityRuntimeServices.Invoke(pos3.GetComponent("calculusOz"), "ResetPosition", args9, typeof(MonoBehaviour));
+					UnityRuntimeServices.Invoke(pos3.GetComponent("calculusOz"), "ResetPosition", new object[0], typeof(MonoBehaviour));
 					pos4.rigidbody.useGravity = false;
-					object[] args10 = new object[0];
-					UnityRuntimeServices.Invoke(pos4.GetComponent("calculusOz"), "ResetPosition", args10, typeof(MonoBehaviour));
+					UnityRuntimeServices.Invoke(pos4.GetComponent("calculusOz"), "ResetPosition", new object[0], typeof(MonoBehaviour));
 				}
 				ResetPosition();
 				if (parentName == "Rod8_ounces")
@@ -259,10 +247,9 @@ public class calculusOz : MonoBehaviour
 
 	public virtual void ResetPosition()
 	{
-		float num = localY;
 		Vector3 vector = gameObject.transform.localPosition;
-		float num2 = vector.y = num;
-		Vector3 vector2 = gameObject.transform.localPosition = vector;
+		vector.y = localY;
+		gameObject.transform.localPosition = vector;
 	}
 
 	public virtual void ResetGravity()
