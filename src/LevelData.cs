@@ -79,19 +79,7 @@ public class LevelData : UnityEngine.MonoBehaviour
 		}
 		this.audio.Play();
 		object lang = this.gameObject.GetComponent("languageLatin");
-		string q = "tertia pars (°=triens)";
-		string w = "duae part‰s (∙=bes)";
-		string e = "quarta pars (\uF001=quadrans)";
-		string r = "dÈmidia pars (\uF002=s‰mis)";
-		string t = "tr‰s part‰s (‡=dØdrans)";
 		UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("number = ", n), " operation = "), operation));
-		int d;
-		int s;
-		int o;
-		int u;
-		int i;
-		int j;
-		int p;
 		if (operation == "Add")
 		{
 			this.myAns = (int) (((int) checked(this.myAns + n)));
@@ -132,72 +120,65 @@ public class LevelData : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				d = this.ouncesNum;
-				if (d == ((int) 1))
+				if (this.ouncesNum == ((int) 1))
 				{
 					this.ounces = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("uncia (", this.ouncesNum), "/12)");
 				}
-				else if (d == ((int) 2))
+				else if (this.ouncesNum == ((int) 2))
 				{
 					this.ounces = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("duae unciae (", this.ouncesNum), "/12=sextans)");
 				}
 				else
 				{
-					s = this.ouncesNum;
-					if (s == ((int) 3))
+					if (this.ouncesNum == ((int) 3))
 					{
 						this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=quadrans)"), typeof(string)));
 					}
 					else
 					{
-						o = this.ouncesNum;
-						if (o == ((int) 4))
+						if (this.ouncesNum == ((int) 4))
 						{
 							this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=triens)"), typeof(string)));
 						}
 						else
 						{
-							u = this.ouncesNum;
-							if (u == ((int) 5))
+							if (this.ouncesNum == ((int) 5))
 							{
 								this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=quincunx)"), typeof(string)));
 							}
 							else
 							{
-								i = this.ouncesNum;
-								if (i == ((int) 6))
+								if (this.ouncesNum == ((int) 6))
 								{
 									this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=s‰mis)"), typeof(string)));
 								}
 								else
 								{
-									j = this.ouncesNum;
-									if (j == ((int) 7))
+									if (this.ouncesNum == ((int) 7))
 									{
 										this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=septunx)"), typeof(string)));
 									}
 									else
 									{
-										p = this.ouncesNum;
-										if (p == ((int) 8))
+										if (this.ouncesNum == ((int) 8))
 										{
 											this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=bes)"), typeof(string)));
 										}
 										else
 										{
-											if (p == ((int) 9))
+											if (this.ouncesNum == ((int) 9))
 											{
 												this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=dØdrans)"), typeof(string)));
 											}
 											else
 											{
-												if (p == ((int) 10))
+												if (this.ouncesNum == ((int) 10))
 												{
 													this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=dextans)"), typeof(string)));
 												}
 												else
 												{
-													if (p == ((int) 11))
+													if (this.ouncesNum == ((int) 11))
 													{
 														this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=deunx)"), typeof(string)));
 													}
