@@ -82,103 +82,103 @@ public class LevelData : UnityEngine.MonoBehaviour
 		UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("number = ", n), " operation = "), operation));
 		if (operation == "Add")
 		{
-			this.myAns = (int) (((int) checked(this.myAns + n)));
+			this.myAns = checked(this.myAns + n);
 		}
 		else if (operation == "Subtract")
 		{
-			this.myAns = (int) (((int) checked(this.myAns - n)));
+			this.myAns = checked(this.myAns - n);
 		}
 		else if (operation == "Subtract")
 		{
-			this.myAns = (int) (((int) checked(this.myAns - n)));
+			this.myAns = checked(this.myAns - n);
 		}
 		else if (operation == "Halves")
 		{
-			this.halves12 = (int) (((int) checked(n * ((int) 6))));
+			this.halves12 = checked(n * 6);
 		}
 		else if (operation == "Quarters")
 		{
-			this.quarters12 = (int) (((int) checked(n * ((int) 3))));
+			this.quarters12 = checked(n * 3);
 		}
 		else if (operation == "Thirds")
 		{
-			this.thirds12 = (int) (((int) checked(n * ((int) 4))));
+			this.thirds12 = checked(n * 4);
 		}
 		else if (operation == "Add ounces" || operation == "Subtract ounces")
 		{
 			if (operation == "Add ounces")
 			{
-				this.ouncesNum = (int) (((int) checked(this.ouncesNum + n)));
+				this.ouncesNum = checked(this.ouncesNum + n);
 			}
 			else
 			{
-				this.ouncesNum = (int) (((int) checked(this.ouncesNum - n)));
+				this.ouncesNum = checked(this.ouncesNum - n);
 			}
-			if (this.ouncesNum == ((int) 0))
+			if (this.ouncesNum == 0)
 			{
 				this.ounces = string.Empty;
 			}
 			else
 			{
-				if (this.ouncesNum == ((int) 1))
+				if (this.ouncesNum == 1)
 				{
 					this.ounces = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("uncia (", this.ouncesNum), "/12)");
 				}
-				else if (this.ouncesNum == ((int) 2))
+				else if (this.ouncesNum == 2)
 				{
 					this.ounces = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("duae unciae (", this.ouncesNum), "/12=sextans)");
 				}
 				else
 				{
-					if (this.ouncesNum == ((int) 3))
+					if (this.ouncesNum == 3)
 					{
 						this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=quadrans)"), typeof(string)));
 					}
 					else
 					{
-						if (this.ouncesNum == ((int) 4))
+						if (this.ouncesNum == 4)
 						{
 							this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=triens)"), typeof(string)));
 						}
 						else
 						{
-							if (this.ouncesNum == ((int) 5))
+							if (this.ouncesNum == 5)
 							{
 								this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=quincunx)"), typeof(string)));
 							}
 							else
 							{
-								if (this.ouncesNum == ((int) 6))
+								if (this.ouncesNum == 6)
 								{
 									this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=s‰mis)"), typeof(string)));
 								}
 								else
 								{
-									if (this.ouncesNum == ((int) 7))
+									if (this.ouncesNum == 7)
 									{
 										this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=septunx)"), typeof(string)));
 									}
 									else
 									{
-										if (this.ouncesNum == ((int) 8))
+										if (this.ouncesNum == 8)
 										{
 											this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=bes)"), typeof(string)));
 										}
 										else
 										{
-											if (this.ouncesNum == ((int) 9))
+											if (this.ouncesNum == 9)
 											{
 												this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=dØdrans)"), typeof(string)));
 											}
 											else
 											{
-												if (this.ouncesNum == ((int) 10))
+												if (this.ouncesNum == 10)
 												{
 													this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=dextans)"), typeof(string)));
 												}
 												else
 												{
-													if (this.ouncesNum == ((int) 11))
+													if (this.ouncesNum == 11)
 													{
 														this.ounces = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.ouncesNum, "1P", "M"}), " unciae ("), this.ouncesNum), "/12=deunx)"), typeof(string)));
 													}
@@ -195,13 +195,13 @@ public class LevelData : UnityEngine.MonoBehaviour
 		}
 		else if (operation == "Reset")
 		{
-			this.myAns = (int) (((int) 0));
-			this.ouncesNum = (int) (((int) 0));
-			this.halves12 = (int) (((int) 0));
-			this.quarters12 = (int) (((int) 0));
-			this.thirds12 = (int) (((int) 0));
+			this.myAns = 0;
+			this.ouncesNum = 0;
+			this.halves12 = 0;
+			this.quarters12 = 0;
+			this.thirds12 = 0;
 			this.ounces = string.Empty;
-			this.fr = (int) (((int) 0));
+			this.fr = 0;
 		}
 		string text = null;
 		string str = this.myAns.ToString();
