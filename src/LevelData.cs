@@ -203,45 +203,44 @@ public class LevelData : UnityEngine.MonoBehaviour
 			this.ounces = string.Empty;
 			this.fr = 0;
 		}
-		string text = null;
-		string str = this.myAns.ToString();
+		string form = null;
+		string number = this.myAns.ToString();
 		if (this.myAns == ((int) 1) || this.myAns == ((int) 0))
 		{
-			text = "1S";
+			form = "1S";
 		}
 		else
 		{
-			text = "1P";
+			form = "1P";
 		}
 		if (this.myAns < ((int) 10000000))
 		{
-			str = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.myAns, text, "M"}), " ("), this.myAns), ")"), typeof(string)));
+			number = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.Invoke(lang, "GetCardinal", new object[]{this.myAns, form, "M"}), " ("), this.myAns), ")"), typeof(string)));
 		}
 		this.fr = checked(this.halves12 + this.thirds12 + this.quarters12);
 		this.fractions = string.Concat(new string[]{"<size=30>", "\u0001", " = 3/12 = \"</size> <size=45>", string.Empty, Convert.ToString("\u0003"), string.Empty, "</size>", "<size=30>\" </size>", "<size=30>", "\u0003", " = 4/12 = \"</size> <size=45>", string.Empty, Convert.ToString("\u0001"), string.Empty, "</size>", "<size=30>\"<size>", "<size=30>", "\u0002", " = 2/12</size> <size=45>", Convert.ToString("\u0002"), "</size><size=30>\n", "</size>\n", "\u0001", "/12 = (", "\u0001", " + ", "\u0003", " +", "\u0002", ")/12= [", Convert.ToString(this.thirds12), "/12]"});
-		string text3 = null;
-		text3 = this.CalculateFractions();
+		string fraction = this.CalculateFractions();
 		UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("here now: fractions = ", this.fractions), " fr = "), this.fr), " halves = "), this.halves), " halves12 = "), this.halves12), " quarters = "), this.quarters));
-		string text4 = string.Empty;
-		string text5 = string.Empty;
-		string text6 = string.Empty;
+		string fractionAndOunces = string.Empty;
+		string beforeOunces = string.Empty;
+		string beforeFraction = string.Empty;
 		if (this.ouncesNum > ((int) 0) && this.myAns > ((int) 0))
 		{
-			text5 = " et ";
+			beforeOunces = " et ";
 		}
 		if (this.fr > ((int) 0))
 		{
 			if (this.ouncesNum > ((int) 0) || this.myAns > ((int) 0))
 			{
-				text6 = " et ";
+				beforeFraction = " et ";
 			}
 		}
-		text4 = Boo.Lang.Runtime.RuntimeServices.op_Addition(text3, this.ounces);
-		if (str == "nullus (0)" && UnityScript.Lang.Extensions.get_length(text4) > ((int) 0))
+		fractionAndOunces = Boo.Lang.Runtime.RuntimeServices.op_Addition(fraction, this.ounces);
+		if (number == "nullus (0)" && UnityScript.Lang.Extensions.get_length(fractionAndOunces) > 0)
 		{
-			str = string.Empty;
+			number = string.Empty;
 		}
-		this.phrase = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(str, text5), this.ounces), text6), text3);
+		this.phrase = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(number, beforeOunces), this.ounces), beforeFraction), fraction);
 		UnityEngine.MonoBehaviour.print(this.phrase);
 	}
 	
