@@ -221,7 +221,6 @@ public class LevelData : UnityEngine.MonoBehaviour
 		this.fractions = string.Concat(new string[]{"<size=30>", "\u0001", " = 3/12 = \"</size> <size=45>", string.Empty, Convert.ToString("\u0003"), string.Empty, "</size>", "<size=30>\" </size>", "<size=30>", "\u0003", " = 4/12 = \"</size> <size=45>", string.Empty, Convert.ToString("\u0001"), string.Empty, "</size>", "<size=30>\"<size>", "<size=30>", "\u0002", " = 2/12</size> <size=45>", Convert.ToString("\u0002"), "</size><size=30>\n", "</size>\n", "\u0001", "/12 = (", "\u0001", " + ", "\u0003", " +", "\u0002", ")/12= [", Convert.ToString(this.thirds12), "/12]"});
 		string fraction = this.CalculateFractions();
 		UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("here now: fractions = ", this.fractions), " fr = "), this.fr), " halves = "), this.halves), " halves12 = "), this.halves12), " quarters = "), this.quarters));
-		string fractionAndOunces = string.Empty;
 		string beforeOunces = string.Empty;
 		string beforeFraction = string.Empty;
 		if (this.ouncesNum > ((int) 0) && this.myAns > ((int) 0))
@@ -235,7 +234,7 @@ public class LevelData : UnityEngine.MonoBehaviour
 				beforeFraction = " et ";
 			}
 		}
-		fractionAndOunces = Boo.Lang.Runtime.RuntimeServices.op_Addition(fraction, this.ounces);
+		string fractionAndOunces = Boo.Lang.Runtime.RuntimeServices.op_Addition(fraction, this.ounces);
 		if (number == "nullus (0)" && UnityScript.Lang.Extensions.get_length(fractionAndOunces) > 0)
 		{
 			number = string.Empty;
